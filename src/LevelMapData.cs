@@ -21,6 +21,7 @@ public class LevelMapData : ScriptableObject
     }
 
     public List<LevelSceneInfo> levelSceneInfos;
+    public List<Info> infos;
 
     /// <summary>
     /// Runs in the editor whenever the asset changes, so duplicate levels never stay saved.
@@ -48,6 +49,13 @@ public class LevelMapData : ScriptableObject
 
     public string GetMapSceneAddressByLevelIdInstanced(string level)
     {
+        foreach (var item in infos)
+        {
+            if (item.level == level)
+            {
+                return item.map;
+            }
+        }
         return null;
     }
 
