@@ -17,7 +17,8 @@ data.infos = new List<LevelMapData.Info> { new LevelMapData.Info { level = Level
 typeof(LevelMapData).GetMethod("OnValidate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(data, null);
 foreach (var id in new[] { LevelIds.AnLing_House_L1, LevelIds.AnLing_House_L2, LevelIds.AnLing_Choice })
 {
-    Console.WriteLine($"{id}: level={data.GetLevelSceneAssetReferenceInstanced(id)?.RuntimeKey}, map={data.GetMapSceneAssetReferenceInstanced(id)?.RuntimeKey}, address={data.GetMapSceneAddressByLevelIdInstanced(id)}");
+    Console.WriteLine($"{id}: level={data.GetLevelSceneAssetReferenceInstanced(id)?.RuntimeKey}, map={data.GetMapSceneAssetReferenceInstanced(id)?.RuntimeKey}");
+    Console.WriteLine(data.GetMapSceneAddressByLevelIdInstanced(id));
 }
 
 var config = new LevelTotalResourcePointCountConfig();
